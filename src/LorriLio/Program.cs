@@ -44,7 +44,7 @@ namespace LorriLio
             switch (methodName)
             {
                 case "create-cube":
-                    sw.CreateCube();
+                    Console.WriteLine(sw.CreateCube().ToJson());
                     break;
                 case "other-method":
                     break;
